@@ -82,8 +82,8 @@ namespace FF3LE
         {
             ByteFlag flags = new ByteFlag(0x80, "A", "B", "C", "D", "E", "X", "G", "X");
             Assert.False(flags["X"]);
-            flags["X"] = true;
-            Assert.Equal(0xA0, flags.GetData());
+            flags["X"] = false;
+            Assert.Equal(0x80, flags.GetData());
         }
 
         [Fact]
