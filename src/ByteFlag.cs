@@ -14,7 +14,7 @@ namespace FF3LE
             // becomes the error text instead.
             if (data.Length < 8)
             {
-                names = new string[8] { "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー" }; ;
+                names = new string[8] { "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー" };
                 return;
             }
             // The array is kept as passed, not copied; extra labels beyond eight are never read.
@@ -22,7 +22,7 @@ namespace FF3LE
         }
         public ByteFlag()
         {
-            names = new string[8] { "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー" }; ;
+            names = new string[8] { "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー" };
         }
         public ByteFlag(string data1, string data2, string data3, string data4, string data5, string data6, string data7, string data8)
         {
