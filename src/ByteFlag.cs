@@ -8,30 +8,30 @@ namespace FF3LE
     {
         int data = 0;
         string[] names;
-        public ByteFlag(string[] data)
+        public ByteFlag(string[] names)
         {
             // Fewer than eight labels would make the indexers read past the array, so every label
             // becomes the error text instead.
-            if (data.Length < 8)
+            if (names.Length < 8)
             {
-                names = new string[8] { "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー" };
+                this.names = new string[8] { "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー" };
                 return;
             }
             // The array is kept as passed, not copied; extra labels beyond eight are never read.
-            names = data;
+            this.names = names;
         }
         public ByteFlag()
         {
             names = new string[8] { "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー", "初期化エラー" };
         }
-        public ByteFlag(string data1, string data2, string data3, string data4, string data5, string data6, string data7, string data8)
+        public ByteFlag(string name1, string name2, string name3, string name4, string name5, string name6, string name7, string name8)
         {
-            names = new string[8] { data1, data2, data3, data4, data5, data6, data7, data8 };
+            names = new string[8] { name1, name2, name3, name4, name5, name6, name7, name8 };
         }
-        public ByteFlag(byte data, string data1, string data2, string data3, string data4, string data5, string data6, string data7, string data8)
+        public ByteFlag(byte data, string name1, string name2, string name3, string name4, string name5, string name6, string name7, string name8)
         {
             this.data = data;
-            names = new string[8] { data1, data2, data3, data4, data5, data6, data7, data8 };
+            names = new string[8] { name1, name2, name3, name4, name5, name6, name7, name8 };
         }
         public byte GetData()
         {
